@@ -39,8 +39,8 @@ public class SettingsManager : MonoBehaviour
     }
 
     /// <summary>
-    /// The first call applies colors[0], not the next colour after the one loaded from prefs.
-    /// currentIndex starts at 0 every session and is never restored.
+    /// The first call applies the colour after the one loaded from prefs, or colors[0] when that one
+    /// is not in the list.
     /// </summary>
     public void ChangeColor()
     {
@@ -90,6 +90,12 @@ public class SettingsManager : MonoBehaviour
             {
                 targetImage.color = imageColor;
                 buttonImage.color = buttonColor;
+                // Compared in saved form, since floats do not survive the round trip exactly.
+                int savedIndex = colors.FindIndex(color => ColorUtility.ToHtmlStringRGBA(color) == PlayerPrefs.GetString(ImageColorKey));
+                if (savedIndex >= 0)
+                {
+                    currentIndex = (savedIndex + 1) % colors.Count;
+                }
                 return;
             }
         }

@@ -46,11 +46,13 @@ public class GameTests
     }
 
     [Fact]
-    public void StartRestoresTheSavedColour()
+    public void StartRestoresTheSavedColourAndChangeColorGoesOnAfterIt()
     {
         StartSettings(Red, Green, Blue).gameObject.SendMessage("ChangeColor");
         SettingsManager settings = StartSettings(Red, Green, Blue);
         AssertColors(settings, Red);
+        settings.gameObject.SendMessage("ChangeColor");
+        AssertColors(settings, Green);
     }
 
     [Fact]
@@ -62,11 +64,13 @@ public class GameTests
     }
 
     [Fact]
-    public void ChangeColorWithNoColoursChangesNeitherImage()
+    public void WithNoColoursStartRestoresAndChangeColorChangesNeitherImage()
     {
+        PlayerPrefs.SetString("ImageColor", "FF0000FF");
+        PlayerPrefs.SetString("ButtonColor", "FF0000FF");
         SettingsManager settings = StartSettings();
         settings.gameObject.SendMessage("ChangeColor");
-        AssertColors(settings, White);
+        AssertColors(settings, Red);
     }
 
     [Fact]
