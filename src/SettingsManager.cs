@@ -39,8 +39,8 @@ public class SettingsManager : MonoBehaviour
     }
 
     /// <summary>
-    /// The first call applies the colour after the one loaded from prefs, or colors[0] when that one
-    /// is not in the list.
+    /// The first call applies the colour after the one loaded from prefs, or colors[0] when none was
+    /// loaded or that one is not in the list.
     /// </summary>
     public void ChangeColor()
     {

@@ -49,7 +49,7 @@ namespace UnityEngine
         public static bool TryParseHtmlString(string htmlString, out Color color)
         {
             color = default;
-            if (htmlString == null || !htmlString.StartsWith("#") || (htmlString.Length != 7 && htmlString.Length != 9)
+            if (!htmlString.StartsWith("#") || (htmlString.Length != 7 && htmlString.Length != 9)
                 || !uint.TryParse(htmlString.Substring(1), NumberStyles.AllowHexSpecifier, null, out uint value))
             {
                 return false;
